@@ -1,0 +1,6 @@
+namespace Velreza.Gitnautica.Workspace.Application;
+
+public interface IGetLastWorkspaceId
+{
+    Task<Velreza.Result.Result<string>> ExecuteAsync(CancellationToken cancellationToken = default);
+}
