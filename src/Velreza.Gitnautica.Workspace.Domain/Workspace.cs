@@ -1,0 +1,3 @@
+namespace Velreza.Gitnautica.Workspace.Domain;
+
+public sealed record Workspace(IReadOnlyList<string> RepositoryPaths);
