@@ -1,29 +1,19 @@
-// Stand-in for the Velreza.Result package, which no registry serves: only the members this project calls.
+// Stand-in for the Velreza.Result package: only the members this project calls.
 namespace Velreza.Result;
 
 public class Result
 {
-    protected Result(string? error)
-    {
-        Error = error;
-    }
-
     public bool IsSuccess => Error is null;
-    public string? Error { get; }
+    public string? Error { get; protected init; }
 
-    public static Result Success() => new(null);
-    public static Result Failure(string error) => new(error);
+    public static Result Success() => new();
+    public static Result Failure(string error) => new() { Error = error };
 }
 
 public sealed class Result<T> : Result
 {
-    private Result(T? value, string? error) : base(error)
-    {
-        Value = value;
-    }
+    public T? Value { get; private init; }
 
-    public T? Value { get; }
-
-    public static Result<T> Success(T value) => new(value, null);
-    public static new Result<T> Failure(string error) => new(default, error);
+    public static Result<T> Success(T value) => new() { Value = value };
+    public static new Result<T> Failure(string error) => new() { Error = error };
 }
